@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
+using Microsoft.Win32;
 
 namespace Base
 {
@@ -34,7 +35,7 @@ namespace Base
             if (SqlConnDb == null)
             {
                 SqlConnDb = new MySqlConnection();
-                SqlConnDb.ConnectionString = "Server=;Database=servicedesk;Uid=root;Pwd=<password>;";
+                SqlConnDb.ConnectionString = Properties.Settings.Default.ServiceDeskConnection;
                 SqlConnDb.Open();
 
                 return SqlConnDb;
@@ -50,7 +51,7 @@ namespace Base
             if (lSqlConnDbOwn == null)
             {
                 lSqlConnDbOwn = new MySqlConnection();
-                lSqlConnDbOwn.ConnectionString = "Server=;Database=servicedesk;Uid=root;Pwd=<password>;";
+                lSqlConnDbOwn.ConnectionString = Properties.Settings.Default.ServiceDeskConnection;
                 lSqlConnDbOwn.Open();
 
                 return lSqlConnDbOwn;
@@ -166,6 +167,44 @@ namespace Base
                     RemoveMenu(hMenu, (uint)(n - 2), MF_BYPOSITION | MF_REMOVE);
                     DrawMenuBar(frm.Handle);
                 }
+            }
+        }
+
+        public static string RegistryLocalMachineRead(string aKey, string aName)
+        {
+            using (RegistryKey lKey = Registry.LocalMachine.OpenSubKey(aKey))
+            {
+                if (lKey == null)
+                {
+                    return "";
+                }
+
+                return Convert.ToString(lKey.GetValue(aName, ""));
+            }
+        }
+
+        public static void RegistryLocalMachineWrite(string aKey, string aName, string aValue)
+        {
+            using (RegistryKey lKey = Registry.LocalMachine.CreateSubKey(aKey))
+            {
+                lKey.SetValue(aName, aValue);
+            }
+        }
+
+        public static string GetProcessorId()
+        {
+            // Win32_Processor's ProcessorId, as "wmic cpu get ProcessorId" prints it below its header line.
+            System.Diagnostics.ProcessStartInfo lInfo = new System.Diagnostics.ProcessStartInfo("wmic", "cpu get ProcessorId");
+            lInfo.UseShellExecute = false;
+            lInfo.RedirectStandardOutput = true;
+            lInfo.CreateNoWindow = true;
+
+            using (System.Diagnostics.Process lWmic = System.Diagnostics.Process.Start(lInfo))
+            {
+                string[] lLines = lWmic.StandardOutput.ReadToEnd().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                lWmic.WaitForExit();
+
+                return lLines.Length > 1 ? lLines[1].Trim() : "";
             }
         }
     }

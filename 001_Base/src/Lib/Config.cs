@@ -151,7 +151,7 @@ namespace Lib
             {
                 MySqlConnection aConn = new MySqlConnection();
 
-                aConn.ConnectionString = "Server=;Database=servicedesk;Uid=root;Pwd=YOUR_PASSWORD;";
+                aConn.ConnectionString = Base.Properties.Settings.Default.ServiceDeskConnection;
                 aConn.Open();
                 return aConn;
             }

@@ -459,7 +459,6 @@ namespace Lib
                 }
                 else
                 {
-                    aSqlTranSvcCall.Rollback();
                     throw Ex;
                 }
             }

@@ -1,4 +1,4 @@
-namespace FrmBase.Properties {
+namespace Base.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

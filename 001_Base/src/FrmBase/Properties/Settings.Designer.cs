@@ -1,4 +1,4 @@
-namespace FrmBase.Properties {
+namespace Base.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -10,6 +10,15 @@ namespace FrmBase.Properties {
         public static Settings Default {
             get {
                 return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Server=localhost;Database=servicedesk;Uid=root;Pwd=servicedesk;")]
+        public string ServiceDeskConnection {
+            get {
+                return ((string)(this["ServiceDeskConnection"]));
             }
         }
     }
