@@ -710,7 +710,7 @@ namespace QuickSms
 
 		private void MnuSortLastSMS_Click(object sender, EventArgs e)
 		{
-			SortByCol(DgvMobile, DgvMobile.Columns[2]);
+			SortByCol(DgvMobile, DgvMobile.Columns[3]);
 		}
 		#endregion
 		
@@ -805,10 +805,11 @@ namespace QuickSms
 							}
 							catch (Exception)
 							{
-								// An exception while waiting aborts the send thread. No history
-								// row is added for that contact.
+								// An exception while waiting aborts the send thread and stops the
+								// run. No history row is added for that contact.
 								t.Abort();
 								MessageBox.Show("You have cancel the SMS sending operation, to know which SMS had been sent, see the 'SMS History'", "SMS aborted", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+								break;
 							}
 						}
 						// Update List
@@ -954,7 +955,7 @@ namespace QuickSms
 						// characters 0 to 19 are hashed and 21 to 30 are kept.
 						string strAssyID = strRegister.Substring(0, strRegister.Length-11);
 						string strProcID = strRegister.Substring(strRegister.Length-10);
-						string strEncrypt = GeneralFunction.EncryptMD5(strAssyID);
+						string strEncrypt = GeneralFunction.EncryptPassword(strAssyID);
 						if (strEncrypt == RegisterEncypt)
 						{
 							// Both registry values must be written. The Load check needs both of
@@ -1068,10 +1069,10 @@ namespace QuickSms
 			string OldInitialDirectory = opFileImport.InitialDirectory;
 			opFileImport.RestoreDirectory = true;
 			opFileImport.InitialDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-			// CodeBase gives a URI-style path. After GetDirectoryName it begins with "file:\", and
-			// those 6 characters are removed.
-			if (opFileImport.InitialDirectory.StartsWith(@"file:\"))
-				opFileImport.InitialDirectory = opFileImport.InitialDirectory.Substring(6);
+			// CodeBase gives a URI-style path. After GetDirectoryName it begins with "file:\" on
+			// Windows and "file:/" under Mono; the "file:" and a following backslash are removed.
+			if (opFileImport.InitialDirectory.StartsWith("file:"))
+				opFileImport.InitialDirectory = opFileImport.InitialDirectory.Substring(5).TrimStart('\\');
 			opFileImport.FileName = "sample.sms";
 			// The preset file name and directory make the open dialog start at the bundled sample.
 			// Both are restored afterwards.
