@@ -448,8 +448,9 @@ namespace QuickSms
 			TabSms.SelectedTab = TpDetails;
 			ViewModeMobile(false);
 			// AddNew makes a pending row, which gets the next id at once. Cancel discards the row,
-			// but the id is not reused.
+			// but the id is not reused. The text boxes move to it (Mono's AddNew leaves Position).
 			DataRow R = ((DataRowView)BsMobile.AddNew()).Row;
+			BsMobile.Position = BsMobile.Count - 1;
 			R["Object Id"] = NextMobileId++; 
 			TxtBxName.Focus();
 		}
@@ -465,8 +466,11 @@ namespace QuickSms
 			this.Cursor = Cursors.WaitCursor;
 			try
 			{
-				// ResetCurrentItem pushes the bound text box values into the pending row.
+				// ResetCurrentItem pushes the bound text box values into the pending row. EndEdit
+				// commits it, and the grid is rebuilt: Mono's grid adds a second row on the commit.
 				BsMobile.ResetCurrentItem();
+				BsMobile.EndEdit();
+				BsMobile.ResetBindings(false);
 				PromptForSave = true;
 			}
 			catch (Exception err)
