@@ -25,16 +25,6 @@ namespace Tests
             get { return Ui.Get<DataGridView>(Form, "DgvMobile"); }
         }
 
-        string Rows()
-        {
-            return string.Join("; ", Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value));
-        }
-
-        string Status
-        {
-            get { return Ui.Get<ToolStripStatusLabel>(Form, "SbMobile").Text; }
-        }
-
         // Types into the boxes, then moves on to Save as a user does, which hands the values to the list
         void Type(string aName, string aMobileNo)
         {
@@ -64,7 +54,7 @@ namespace Tests
             Type("Eve", "60155500002");
             Ui.Click(Form, "BtnSmsCancel");
 
-            Assert.Equal("Dan=60155500001", Rows());
+            Assert.Equal("Dan=60155500001", Ui.Rows(Form));
             Assert.True(Ui.Get<bool>(Form, "PromptForSave"));
         }
 
@@ -78,7 +68,7 @@ namespace Tests
             Type("Benny Lim Jr", "60198765400");
             Ui.Click(Form, "BtnSmsSave");
 
-            Assert.Equal("Alice Tan=60123456789; Benny Lim Jr=60198765400; Chong Wei=60162223333", Rows());
+            Assert.Equal("Alice Tan=60123456789; Benny Lim Jr=60198765400; Chong Wei=60162223333", Ui.Rows(Form));
         }
 
         [Fact]
@@ -88,11 +78,11 @@ namespace Tests
             Select(2);
 
             Assert.Equal(new[] { "Confirm Delete: Please confirm to delete name: Chong Wei" }, Ui.Answering(() => Ui.Click(Form, "BtnSmsDelete"), Ui.Reply(DialogResult.OK)));
-            Assert.Equal("Alice Tan=60123456789; Benny Lim=60198765432", Rows());
+            Assert.Equal("Alice Tan=60123456789; Benny Lim=60198765432", Ui.Rows(Form));
 
             Ui.SelectAll(Form);
             Assert.Equal(new[] { "Confirm Delete: Please confirm to delete all the selected records" }, Ui.Answering(() => Ui.Click(Form, "BtnSmsDelete"), Ui.Reply(DialogResult.OK)));
-            Assert.Equal("", Rows());
+            Assert.Equal("", Ui.Rows(Form));
         }
 
         [Fact]
@@ -118,7 +108,7 @@ namespace Tests
 
             Assert.Equal(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), lFolder);
             Assert.Equal("QuickSMS (" + Sample + ")", Form.Text);
-            Assert.Equal("Alice Tan=60123456789; Benny Lim=60198765432; Chong Wei=60162223333", Rows());
+            Assert.Equal("Alice Tan=60123456789; Benny Lim=60198765432; Chong Wei=60162223333", Ui.Rows(Form));
         }
 
         [Fact]
@@ -131,7 +121,7 @@ namespace Tests
             Assert.Equal(new[] { "Save As" }, Ui.Answering(() => Ui.Click(Form, "MnuFileSaveAs"), Ui.Accept));
             Assert.Equal(File.ReadAllText(Sample), File.ReadAllText(lSaved));
             Assert.Equal("QuickSMS (" + lSaved + ")", Form.Text);
-            Assert.Equal("Saved to: '" + lSaved + "', total record: 3", Status);
+            Assert.Equal("Saved to: '" + lSaved + "', total record: 3", Ui.Status(Form));
 
             Ui.Click(Form, "MnuFileClose");
             Ui.OpenFile(Form, lSaved);

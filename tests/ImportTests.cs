@@ -9,11 +9,6 @@ namespace Tests
 {
     public class ImportTests
     {
-        static string Rows(FrmSms aForm)
-        {
-            return string.Join("; ", Ui.Get<DataGridView>(aForm, "DgvMobile").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value));
-        }
-
         static List<string> Import(FrmSms aForm, string aFile, params Action<Form>[] aAnswers)
         {
             Ui.Get<OpenFileDialog>(aForm, "opFileImport").FileName = aFile;
@@ -42,12 +37,12 @@ namespace Tests
 
                 Assert.Equal(new[] { "Open", "Import Text - " + lFile }, lSeen);
                 Assert.Equal(new[] { "True Ann Lee/0123|Bob/0456|Carl/ Name/Mobile No", "Ann/Lee,/0123|Bob,0456//|Carl// Name/Mobile No/" }, lShown);
-                Assert.Equal("Ann Lee=0123; Bob=0456", Rows(lForm));
-                Assert.Equal("WARNING :- Not all line had been imported, number of line not imported: 1", Ui.Get<ToolStripStatusLabel>(lForm, "SbMobile").Text);
+                Assert.Equal("Ann Lee=0123; Bob=0456", Ui.Rows(lForm));
+                Assert.Equal("WARNING :- Not all line had been imported, number of line not imported: 1", Ui.Status(lForm));
 
                 Assert.Equal(new[] { "Importing file: You already have file opened, if you proceed the newly imported file will be appended to your existing opened file, do you wish to proceed?" },
                     Import(lForm, lFile, Ui.Reply(DialogResult.No)));
-                Assert.Equal("Ann Lee=0123; Bob=0456", Rows(lForm));
+                Assert.Equal("Ann Lee=0123; Bob=0456", Ui.Rows(lForm));
             }
             finally
             {
@@ -66,7 +61,7 @@ namespace Tests
                 Import(lForm, lFile, Ui.Accept, Ui.Accept);
 
                 Assert.Equal(1000, Ui.Get<DataGridView>(lForm, "DgvMobile").Rows.Count);
-                Assert.Equal("WARNING :- Not all lines had been imported because the total line had exceeded its limit: 1000", Ui.Get<ToolStripStatusLabel>(lForm, "SbMobile").Text);
+                Assert.Equal("WARNING :- Not all lines had been imported because the total line had exceeded its limit: 1000", Ui.Status(lForm));
             }
             finally
             {

@@ -46,11 +46,6 @@ namespace Tests
             return Ui.Answering(() => Ui.Click(Form, "BtnSmsSend"), new[] { lSend }.Concat(aMore).ToArray());
         }
 
-        string Status
-        {
-            get { return Ui.Get<ToolStripStatusLabel>(Form, "SbMobile").Text; }
-        }
-
         string[] Sent
         {
             get { return File.Exists(Outbox) ? File.ReadAllLines(Outbox) : new string[0]; }
@@ -69,17 +64,17 @@ namespace Tests
         {
             Form = Ui.OpenSms();
             ToolStripStatusLabel lPort = Ui.Get<ToolStripStatusLabel>(Form, "SbSmallMsg");
-            Assert.Equal("No mobile phone connected or detected!", Status);
+            Assert.Equal("No mobile phone connected or detected!", Ui.Status(Form));
 
             Phone = Ui.StartPhone(Outbox);
             DeviceChange(0x8000);
-            Assert.True(Ui.WaitFor(() => Status == "StandIn Phone", 10000), Status);
+            Assert.True(Ui.WaitFor(() => Ui.Status(Form) == "StandIn Phone", 10000), Ui.Status(Form));
             Assert.Equal(Ui.PhonePort, lPort.Text);
 
             Ui.StopPhone(Phone);
             Phone = null;
             DeviceChange(0x8004);
-            Assert.True(Ui.WaitFor(() => Status == "No mobile phone connected or detected!", 10000), Status);
+            Assert.True(Ui.WaitFor(() => Ui.Status(Form) == "No mobile phone connected or detected!", 10000), Ui.Status(Form));
             Assert.Equal("", lPort.Text);
         }
 
@@ -99,7 +94,7 @@ namespace Tests
             Assert.Equal("60123456789.......", ShownNo);
             Assert.Equal(new[] { "60123456789: True, OK Hello\r\nthere", "12AB: True, Fail Hello\r\nthere" }, Contacts());
             Assert.Equal(new[] { "60123456789\tHello\\nthere" }, Sent);
-            Assert.Equal("Total successfull SMS: 1, total fail: 1", Status);
+            Assert.Equal("Total successfull SMS: 1, total fail: 1", Ui.Status(Form));
             Assert.Equal("TpSmsHistory", Ui.Get<TabControl>(Form, "TabSms").SelectedTab.Name);
         }
 
@@ -112,7 +107,7 @@ namespace Tests
 
             Assert.Equal(new[] { "Send SMS", "Register QuickSMS: You can only send 3 SMS, please register to remove this restriction" }, lSeen);
             Assert.Equal(3, Sent.Length);
-            Assert.Equal("Total successfull SMS: 3, total fail: 0", Status);
+            Assert.Equal("Total successfull SMS: 3, total fail: 0", Ui.Status(Form));
         }
 
         [Fact]
@@ -141,7 +136,7 @@ namespace Tests
             }
 
             Assert.Equal(new[] { "Send SMS", "SMS aborted: You have cancel the SMS sending operation, to know which SMS had been sent, see the 'SMS History'" }, lSeen);
-            Assert.Equal("Total successfull SMS: 0, total fail: 0", Status);
+            Assert.Equal("Total successfull SMS: 0, total fail: 0", Ui.Status(Form));
             Assert.DoesNotContain(Ui.Get<DataTable>(Form, "TbSmsSend").Rows.Cast<DataRow>(), h => h["Mobile Oid"] != DBNull.Value);
         }
 

@@ -36,7 +36,7 @@ namespace Tests
                 Assert.Equal(0, lGrid.Rows.Count);
                 Assert.Equal(new[] { "Name", "Mobile No" }, lGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                 Assert.Equal("TpDetails", Ui.Get<TabControl>(lForm, "TabSms").SelectedTab.Name);
-                Assert.Equal("No mobile phone connected or detected!", Ui.Get<ToolStripStatusLabel>(lForm, "SbMobile").Text);
+                Assert.Equal("No mobile phone connected or detected!", Ui.Status(lForm));
             }
             finally
             {

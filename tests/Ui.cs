@@ -131,6 +131,17 @@ namespace Tests
             aForm.Dispose();
         }
 
+        /// <summary>The contact list as "Name=Mobile No; ..." in the grid's order.</summary>
+        public static string Rows(FrmSms aForm)
+        {
+            return string.Join("; ", Get<DataGridView>(aForm, "DgvMobile").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value));
+        }
+
+        public static string Status(FrmSms aForm)
+        {
+            return Get<ToolStripStatusLabel>(aForm, "SbMobile").Text;
+        }
+
         /// <summary>Opens aFile with File -> Open, answering the append question with aAppend.</summary>
         public static List<string> OpenFile(FrmSms aForm, string aFile, DialogResult aAppend = DialogResult.Yes)
         {
