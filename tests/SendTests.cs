@@ -111,6 +111,20 @@ namespace Tests
         }
 
         [Fact]
+        public void SendSms_SortedByLastSmsDate_SendsToEverySelectedContact()
+        {
+            WithContacts("60100000001", "60100000002", "60100000003");
+            SendSelected("First");
+            Ui.Click(Form, "MnuSortLastSMS");
+            Ui.SelectAll(Form);
+
+            SendSelected("Second");
+
+            Assert.Equal(6, Sent.Length);
+            Assert.All(Contacts(), c => Assert.EndsWith(": True, OK First OK Second", c));
+        }
+
+        [Fact]
         public void SendSms_CancelOnTheBusyFormStopsTheRun()
         {
             WithContacts("60100000001", "60100000002");

@@ -756,7 +756,12 @@ namespace QuickSms
 					try
 					{
 						this.Cursor = Cursors.WaitCursor;
+						// The selected contacts are taken first: setting Last SMS Date can move a
+						// row of a grid sorted by it, and the grid then rebuilds its rows.
+						List<DataRowView> lstSelected = new List<DataRowView>();
 						foreach (DataGridViewRow row in DgvMobile.SelectedRows)
+							lstSelected.Add((DataRowView)row.DataBoundItem);
+						foreach (DataRowView aDataRowView in lstSelected)
 						{
 							// An unregistered copy stops once three sends have been tried. Both
 							// successes and failures count, so the loop breaks on the fourth
@@ -769,7 +774,6 @@ namespace QuickSms
 							// One timestamp is used both for the contact's Last SMS Date and for
 							// its history entry.
 							string strSmsSendDate = DateTime.Now.ToString(DateFormatStd);
-							DataRowView aDataRowView = (DataRowView)row.DataBoundItem;
 							DataRow aDataRow = aDataRowView.Row;
 							aDataRow.BeginEdit();
 							aDataRow["Last SMS Date"] = strSmsSendDate;
