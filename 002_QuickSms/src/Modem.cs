@@ -114,7 +114,7 @@ namespace QuickSms
 
             string lReply = "";
             DateTime lUntil = DateTime.Now.AddMilliseconds(aTimeout);
-            while (DateTime.Now < lUntil && Array.FindIndex(aEnds, lEnd => lReply.Contains(lEnd)) < 0)
+            while (DateTime.Now < lUntil && !Array.Exists(aEnds, lEnd => lReply.Contains(lEnd)))
             {
                 try
                 {
