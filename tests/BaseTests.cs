@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Base;
 using Lib;
@@ -168,6 +169,31 @@ namespace Tests
             Assert.EndsWith("(Eror) (Loader) second line", lLines[2]);
             Assert.Contains(lLines, l => l.Contains("(Eror) (Loader)") && l.Contains("Logger_FiltersByLevel"));
             Assert.Equal(lLines, lConsole.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        [Fact]
+        public void Logger_NewFile_ConsoleOnlyLoggers_AndClose_LeaveEachFileLogging()
+        {
+            string lFirst = Ui.TempFile("first.log", ""), lSecond = Ui.TempFile("second.log", "");
+            File.Delete(lFirst);
+            try
+            {
+                new Logger(Logger.NONE).Close();
+                Logger lLog = new Logger(lFirst, Logger.INFO, false, false);
+                new Logger(Logger.NONE);
+                lLog.Log(Logger.INFO, "kept");
+                lLog.Close();
+                Logger lNext = new Logger(lSecond, Logger.INFO, false);
+                lNext.Log(Logger.INFO, "next");
+                lNext.Close();
+            }
+            finally
+            {
+                Logger.LogStream = null;
+            }
+
+            Assert.EndsWith("(Info) kept", File.ReadAllLines(lFirst).Single());
+            Assert.EndsWith("(Info) next", File.ReadAllLines(lSecond).Single());
         }
 
         [Fact]

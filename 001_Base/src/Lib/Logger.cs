@@ -21,7 +21,7 @@ namespace Lib
 
         public Logger(int aLevel)
         {
-            LogStream = null;
+            // The shared stream is left as it is: another logger may still be writing to it
             LogLevel = aLevel;
             LogConsole = true;
         }
@@ -48,7 +48,7 @@ namespace Lib
                 }
                 else
                 {
-                    LogStream = new System.IO.FileStream(aFileName, FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    LogStream = new System.IO.FileStream(aFileName, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
                 }
             }
 
@@ -58,6 +58,10 @@ namespace Lib
 
         public Logger(FileStream aStream, int aLevel, bool aLogConsole)
         {
+            if (LogStream != null && LogStream != aStream)
+            {
+                LogStream.Close();
+            }
             LogStream = aStream;
             LogLevel = aLevel;
 
@@ -143,14 +147,16 @@ namespace Lib
                     {
                         string lLogMsg = lTime + " " + lLevelStr + " " + lThread + " " + aMsg;
 
-                        LogStream.Write(ToByteArray(lLogMsg), 0, (lLogMsg.ToCharArray().Length + 1));
+                        byte[] lBytes = ToByteArray(lLogMsg);
+                        LogStream.Write(lBytes, 0, lBytes.Length);
                         LogStream.Flush();
                     }
                     else
                     {
                         string lLogMsg = lTime + " " + lLevelStr + " " + aMsg;
 
-                        LogStream.Write(ToByteArray(lLogMsg), 0, (lLogMsg.ToCharArray().Length + 1));
+                        byte[] lBytes = ToByteArray(lLogMsg);
+                        LogStream.Write(lBytes, 0, lBytes.Length);
                         LogStream.Flush();
                     }
                 }
@@ -159,13 +165,10 @@ namespace Lib
 
         public byte[] ToByteArray(string aString)
         {
-            byte[] aByte = new byte[aString.Length + 1];
-            for (int Cntr = 0; Cntr < aString.Length; Cntr++)
-            {
-                aByte[Cntr] = (byte)aString[Cntr];
-            }
+            byte[] aByte = new byte[System.Text.Encoding.UTF8.GetByteCount(aString) + 1];
+            System.Text.Encoding.UTF8.GetBytes(aString, 0, aString.Length, aByte, 0);
 
-            aByte[aString.Length] = 10;
+            aByte[aByte.Length - 1] = 10;
 
             return aByte;
         }
@@ -203,7 +206,11 @@ namespace Lib
 
         public void Close()
         {
-            LogStream.Close();
+            if (LogStream != null)
+            {
+                LogStream.Close();
+                LogStream = null;
+            }
         }
     }
 }
