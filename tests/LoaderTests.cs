@@ -54,7 +54,7 @@ namespace Tests
             Load("calls1.ssv", "RefNo;Customer;Last Modified;Status;Summary\n" +
                 "T1;Tan;2026-11-01 10:00;Open;Printer\n\n" +
                 "T2;Tee;2026-11-02 10:00;Open;Mail\n");
-            Load("calls2.ssv", "RefNo;Customer;Last Modified;Status;Summary\n" +
+            Load("calls2.ssv", "\nRefNo;Customer;Last Modified;Status;Summary\n" +
                 "T1;Tan;2026-11-03 09:00;Closed;Printer fixed\n" +
                 "T2;Tee;2026-10-30 08:00;New;Mail (older copy)\n" +
                 "T3;Toh;2026-11-04 12:00;Open;VPN\n");
@@ -99,6 +99,13 @@ namespace Tests
 
             Assert.Equal(new[] { "Tx||1", "Ty||1" },
                 Rows("SELECT Customer, Remark, last_updated > NOW() - INTERVAL 1 MINUTE FROM svc_customer WHERE Customer LIKE 'T%' ORDER BY Customer"));
+
+            // A target where Remark is unique too: a new customer is then a duplicate, and the rows after it still go in
+            new MySqlCommand("DROP TABLE IF EXISTS test_customer; CREATE TABLE test_customer (Customer VARCHAR(64) NOT NULL UNIQUE, Remark VARCHAR(64) UNIQUE, last_updated DATETIME); " +
+                "INSERT INTO test_customer VALUES ('Old', '', NULL), ('Ty', 'old', NULL)", Conn).ExecuteNonQuery();
+            lLoader.ImportFromDb(lCustomer, "svc_call", "test_customer", 0);
+            using (MySqlConnection lOther = GeneralFunction.ConnectDbOwn())
+                Assert.Equal("Old||0 Ty|old|1", new MySqlCommand("SELECT GROUP_CONCAT(Customer, '|', Remark, '|', last_updated IS NOT NULL ORDER BY Customer SEPARATOR ' ') FROM test_customer", lOther).ExecuteScalar());
         }
     }
 }

@@ -151,11 +151,11 @@ namespace Lib
                         throw new Exception("Loading operation had been cancel by user");
                     }
 
-                    CntrLine++;
-
-                    // Omit blank line
+                    // Omit blank line; only the others are counted, so the first of them is the header
                     if (lStrTextLine.Trim().Length > 0)
                     {
+                        CntrLine++;
+
                         if (CntrLine == 1)
                         {
                             if (aSkipTopLine > 0 || aHeaderCheck)
@@ -258,7 +258,6 @@ namespace Lib
             string lInsertFieldName = "";
             string[] lInsert = new string[1];
             string[] lUpdate = new string[1];
-            MySqlTransaction lSqlTranSvcCall = DbConn.BeginTransaction();
 
             DateTime StartDate = DateTime.Now;
                 
@@ -287,12 +286,15 @@ namespace Lib
             DataTable TbSuppList = new DataTable();
             DaCust.Fill(TbSuppList);
 
-            try
-            {
-                foreach (DataRow RowSupp in TbSuppList.Rows)
-                {
-                    CntrLine++;
+            MySqlTransaction lSqlTranSvcCall = DbConn.BeginTransaction();
 
+            foreach (DataRow RowSupp in TbSuppList.Rows)
+            {
+                CntrLine++;
+
+                // A duplicate skips only its own row, as a line does in Load
+                try
+                {
                     string lInsertValue = "";
                     MySqlCommand lSqlInsert = new MySqlCommand("", DbConn);
 
@@ -320,21 +322,21 @@ namespace Lib
                         lSqlInsert.ExecuteNonQuery();
                     }
                 }
+                catch (Exception Ex)
+                {
+                    if (Ex.Message.ToLower().Contains("duplicate entry"))
+                    {
+                        Lg.Log(Logger.EROR, FileName, "Trying to load/update using an earlier record of "+ aFieldDesc[aPrimaryKeyPosition].Name + TbSuppList.Columns[aPrimaryKeyPosition].ToString());
+                    }
+                    else
+                    {
+                        lSqlTranSvcCall.Rollback();
+                        throw Ex;
+                    }
+                }
+            }
 
-                lSqlTranSvcCall.Commit();
-            }
-            catch (Exception Ex)
-            {
-                if (Ex.Message.ToLower().Contains("duplicate entry"))
-                {
-                    Lg.Log(Logger.EROR, FileName, "Trying to load/update using an earlier record of "+ aFieldDesc[aPrimaryKeyPosition].Name + TbSuppList.Columns[aPrimaryKeyPosition].ToString());
-                }
-                else
-                {
-                    lSqlTranSvcCall.Rollback();
-                    throw Ex;
-                }
-            }
+            lSqlTranSvcCall.Commit();
 
             DateTime EndDate = DateTime.Now;
 
