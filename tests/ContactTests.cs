@@ -49,6 +49,8 @@ namespace Tests
             Assert.Equal("TpDetails", Ui.Get<TabControl>(Form, "TabSms").SelectedTab.Name);
             Type("Dan", "60155500001");
             Ui.Click(Form, "BtnSmsSave");
+            Ui.Click(Form, "BtnSmsModify");
+            Ui.Click(Form, "BtnSmsCancel");
 
             Ui.Click(Form, "BtnSmsAdd");
             Type("Eve", "60155500002");
@@ -149,6 +151,9 @@ namespace Tests
 
             Assert.Equal(6, Grid.Rows.Count);
             Assert.True(Ui.Get<bool>(Form, "PromptForSave"));
+            Select(3);
+            Ui.Get<TabControl>(Form, "TabSms").SelectedTab = Ui.Get<TabPage>(Form, "TpSmsHistory");
+            Assert.Equal(2, Ui.Get<DataGridView>(Form, "DgvSmsHistory").Rows.Count);
         }
 
         [Fact]

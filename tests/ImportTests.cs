@@ -43,6 +43,11 @@ namespace Tests
                 Assert.Equal(new[] { "Importing file: You already have file opened, if you proceed the newly imported file will be appended to your existing opened file, do you wish to proceed?" },
                     Import(lForm, lFile, Ui.Reply(DialogResult.No)));
                 Assert.Equal("Ann Lee=0123; Bob=0456", Ui.Rows(lForm));
+
+                // A file of names alone gives no Mobile No column, so none of its lines is imported
+                Import(lForm, Ui.TempFile("names.txt", "Dan\nEve\n"), Ui.Reply(DialogResult.Yes), Ui.Accept, Ui.Accept);
+                Assert.Equal("Ann Lee=0123; Bob=0456", Ui.Rows(lForm));
+                Assert.Equal("WARNING :- Not all line had been imported, number of line not imported: 2", Ui.Status(lForm));
             }
             finally
             {

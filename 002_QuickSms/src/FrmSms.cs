@@ -364,7 +364,7 @@ namespace QuickSms
 									R["Mobile No"] = MDIImport.tsImport.lstSplitField[i][j];
 							}
 							// A row is kept only when both Name and Mobile No are non-empty.
-							if((string)R["Name"] != "" && (string)R["Mobile No"] != "")
+							if(Convert.ToString(R["Name"]) != "" && Convert.ToString(R["Mobile No"]) != "")
 							{
 								R["Last SMS Date"] = ""; 
 								TbMobile.Rows.Add(R) ;
@@ -627,10 +627,10 @@ namespace QuickSms
 					this.Refresh();
 					this.PerformLayout() ;
 
-					this.Text = "QuickSMS (" + opFileImport.FileName + ")";
-					
 					if (BsMobile.Count!=0 && MessageBox.Show("You already have file opened, if you proceed to open this file they will be appended to your existing opened file, do you wish to proceed?", "Appending file", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 						return;
+
+					this.Text = "QuickSMS (" + opFileImport.FileName + ")";
 
 					bool bUnsaved = false;
 					// Opening into a non-empty list leaves the merged result unsaved. Opening into
@@ -642,13 +642,15 @@ namespace QuickSms
 					int intCount = 0;
 					StreamReader reader = new StreamReader(opFileImport.FileName);
 					FileName = opFileImport.FileName;
+					using (reader)
 					while ((strRecord = reader.ReadLine()) != null)
 					{
 						// Fields 0 to 3 are the contact. Fields from 4 onward come in groups of
 						// three: date, status, text.
 						string[] splits = strRecord.Split((char)0x09);
 						DataRow R = TbMobile.NewRow();
-						int Oid = Convert.ToInt32(splits[0]);
+						// Appended contacts take new ids, so their history can't join a listed contact's.
+						int Oid = bUnsaved ? NextMobileId : Convert.ToInt32(splits[0]);
 						R["Object Id"] = Oid;
 						R["Name"] = splits[1];
 						R["Mobile No"] = splits[2];
@@ -672,7 +674,6 @@ namespace QuickSms
             if(NextMobileId <= Oid)
               NextMobileId = Oid = Oid + 1;
 					}
-					reader.Close();
 
 					if (intCount!=0)
 					{
