@@ -85,6 +85,13 @@ namespace Tests
             Ui.SelectAll(Form);
             Assert.Equal(new[] { "Confirm Delete: Please confirm to delete all the selected records" }, Ui.Answering(() => Ui.Click(Form, "BtnSmsDelete"), Ui.Reply(DialogResult.OK)));
             Assert.Equal("", Ui.Rows(Form));
+
+            // Opened again, the contacts don't take the history that the deleted ones left
+            Ui.OpenFile(Form, Sample);
+            Select(1);
+            Select(0);
+            Ui.Get<TabControl>(Form, "TabSms").SelectedTab = Ui.Get<TabPage>(Form, "TpSmsHistory");
+            Assert.Equal(2, Ui.Get<DataGridView>(Form, "DgvSmsHistory").Rows.Count);
         }
 
         [Fact]

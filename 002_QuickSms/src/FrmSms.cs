@@ -640,6 +640,9 @@ namespace QuickSms
 
 					string strRecord = "";
 					int intCount = 0;
+					// Ids given out since the last Close may still be held by listed contacts, or by the
+					// history of deleted ones, so the file's contacts then take new ids.
+					bool bNewIds = NextMobileId != 0;
 					StreamReader reader = new StreamReader(opFileImport.FileName);
 					FileName = opFileImport.FileName;
 					using (reader)
@@ -649,8 +652,7 @@ namespace QuickSms
 						// three: date, status, text.
 						string[] splits = strRecord.Split((char)0x09);
 						DataRow R = TbMobile.NewRow();
-						// Appended contacts take new ids, so their history can't join a listed contact's.
-						int Oid = bUnsaved ? NextMobileId : Convert.ToInt32(splits[0]);
+						int Oid = bNewIds ? NextMobileId : Convert.ToInt32(splits[0]);
 						R["Object Id"] = Oid;
 						R["Name"] = splits[1];
 						R["Mobile No"] = splits[2];
