@@ -35,7 +35,7 @@ namespace Lib
             aCmd.ExecuteNonQuery();
             if (Lg != null)
             {
-                Lg.Log(2, "Created table CONFIG");
+                Lg.Log(Logger.INFO, "Created table CONFIG");
             }
         }
 
@@ -79,8 +79,7 @@ namespace Lib
 
         public string GetConfig(string aKeyword)
         {
-            string Result = this.GetConfig(aKeyword, null);
-            return Result;
+            return this.GetConfig(aKeyword, null);
         }
 
         public string GetConfig(string aKeyword, string aDefaultValue)
