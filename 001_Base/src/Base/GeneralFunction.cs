@@ -137,7 +137,7 @@ namespace Base
 
             for (Cntr = 0; Cntr < aParent.MdiChildren.Length; Cntr++)
             {
-                Form lMdi = (Form) aParent.MdiChildren[Cntr];
+                Form lMdi = aParent.MdiChildren[Cntr];
                 
                 if (lChild == lMdi)
                 {
