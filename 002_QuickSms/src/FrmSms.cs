@@ -741,12 +741,12 @@ namespace QuickSms
 			}
 			if (DgvMobile.CurrentRow != null)
 			{
-				FrmSendSms FrmSms = new FrmSendSms();
-				FrmSms.TxtBxMobileNo.Text = TxtBxMobileNo.Text;
+				FrmSendSms FrmSend = new FrmSendSms();
+				FrmSend.TxtBxMobileNo.Text = TxtBxMobileNo.Text;
 				if (DgvMobile.SelectedRows.Count > 1)
-					FrmSms.TxtBxMobileNo.Text = FrmSms.TxtBxMobileNo.Text + ".......";
-				FrmSms.TxtBxMobileNo.Enabled = false;
-				if (DialogResult.OK == FrmSms.ShowDialog())
+					FrmSend.TxtBxMobileNo.Text = FrmSend.TxtBxMobileNo.Text + ".......";
+				FrmSend.TxtBxMobileNo.Enabled = false;
+				if (DialogResult.OK == FrmSend.ShowDialog())
 				{
 					this.Refresh();
 					this.PerformLayout();
@@ -781,7 +781,7 @@ namespace QuickSms
 							aDataRow.BeginEdit();
 							aDataRow["Last SMS Date"] = strSmsSendDate;
 							aDataRow.EndEdit();
-							string SmsTextFull = FrmSms.TxtBxMsg.Text.Trim();
+							string SmsTextFull = FrmSend.TxtBxMsg.Text.Trim();
 							string FullMobileNo = ((string)aDataRow["Mobile No"]).Trim();
 							string UserName = ((string)aDataRow["Name"]).Trim();
 							string SendStatus = "Fail";
@@ -809,7 +809,7 @@ namespace QuickSms
 								DataRow aDataRow1 = ((DataRowView)BsSmsSend.AddNew()).Row;
 								aDataRow1.BeginEdit();
 								aDataRow1["Mobile Oid"] = aDataRowView.Row["Object Id"];
-								aDataRow1["SMS Text"] = FrmSms.TxtBxMsg.Text;
+								aDataRow1["SMS Text"] = FrmSend.TxtBxMsg.Text;
 								aDataRow1["SMS Status"] = SendStatus;
 								aDataRow1["SMS Send Date"] = strSmsSendDate;
 								aDataRow1.EndEdit();
@@ -1049,9 +1049,9 @@ namespace QuickSms
 				MessageBox.Show("There is no mobile phone connected or detected, please connect your mobile phone to the PC or contact support for help!", "No mobile phone", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
-			FrmSendSms FrmSms = new FrmSendSms();
-			FrmSms.MobilePhone = MobilePhone;
-			if (DialogResult.OK == FrmSms.ShowDialog())
+			FrmSendSms FrmSend = new FrmSendSms();
+			FrmSend.MobilePhone = MobilePhone;
+			if (DialogResult.OK == FrmSend.ShowDialog())
 			{
 				this.Refresh();
 				this.PerformLayout();
