@@ -507,13 +507,11 @@ namespace QuickSms
 				if (MessageBox.Show(sMessage, "Confirm Delete", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 				{
 					this.Cursor = Cursors.WaitCursor;
-					DataRow[] R = new DataRow[1];
 					try
 					{
 						foreach (DataGridViewRow row in DgvMobile.SelectedRows)
 						{
 							DataRowView aDataRowView = (DataRowView)row.DataBoundItem;
-							R[0] = aDataRowView.Row;
 							// Only the contact row is removed. Its history rows stay in TbSmsSend,
 							// but SaveData writes history only for contacts still listed, so they
 							// are not saved.
@@ -650,7 +648,7 @@ namespace QuickSms
 					{
 						// Fields 0 to 3 are the contact. Fields from 4 onward come in groups of
 						// three: date, status, text.
-						string[] splits = strRecord.Split((char)0x09);
+						string[] splits = strRecord.Split('\t');
 						DataRow R = TbMobile.NewRow();
 						int Oid = bNewIds ? NextMobileId : Convert.ToInt32(splits[0]);
 						R["Object Id"] = Oid;
@@ -674,7 +672,7 @@ namespace QuickSms
 						intCount += 1;
             /* NextMobileId must be the Oid for next add record, not the next number of oid!!! */
             if(NextMobileId <= Oid)
-              NextMobileId = Oid = Oid + 1;
+              NextMobileId = Oid + 1;
 					}
 
 					if (intCount!=0)
