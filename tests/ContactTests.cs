@@ -125,6 +125,7 @@ namespace Tests
         {
             Ui.OpenFile(Form, Sample);
             string lSaved = Path.Combine(Path.GetTempPath(), "quicksms-tests", Guid.NewGuid() + ".sms");
+            Directory.CreateDirectory(Path.GetDirectoryName(lSaved));
             Ui.Get<SaveFileDialog>(Form, "SfdSave").FileName = lSaved;
 
             Assert.Equal(new[] { "Save As" }, Ui.Answering(() => Ui.Click(Form, "MnuFileSaveAs"), Ui.Accept));
